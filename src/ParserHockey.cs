@@ -94,7 +94,7 @@ namespace WindowsFormsApplication1
            if(s.InvokeRequired) s.Invoke((Action)(() => pb.Maximum = links.Count()));   
            info d = new info();
         /////////////////////////////////////// Чтение HTML
-           string cu = "https://old.24score.pro" + links[i];
+           string cu = site + links[i];
            log.writeIntoLog("Load match data");
            log.writeIntoLog("match id:" + i);
            loadHtml(cu);

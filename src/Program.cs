@@ -15,6 +15,7 @@ namespace WindowsFormsApplication1
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            ServicePointManager.CertificatePolicy = new MyPolicy();
             Application.Run(new Form1());
            
         }

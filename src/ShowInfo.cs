@@ -20,7 +20,7 @@ namespace WindowsFormsApplication1
 
             try
             {
-            string str2 =  "https://old.24score.pro" + rlink;
+            string str2 =  site + rlink;
             loadHtml(str2);
            
             
