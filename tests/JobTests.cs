@@ -1,0 +1,131 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using WindowsFormsApplication1;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    // The jobs as a user runs them, against the stand-in site (stubs/games.txt, day 2026-12-13).
+    public class JobTests
+    {
+        static JobTests()
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            ScoreSite.Site.Start(port);
+            Environment.SetEnvironmentVariable("SCORE_SITE", "http://127.0.0.1:" + port);
+        }
+
+        static string logPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log.txt"), logged;
+
+        static string ReadLog(long from)
+        {
+            using (FileStream file = new FileStream(logPath, FileMode.OpenOrCreate, FileAccess.Read, FileShare.ReadWrite))
+            {
+                file.Position = Math.Min(from, file.Length);
+                return new StreamReader(file).ReadToEnd().TrimEnd();
+            }
+        }
+
+        // Picks the day, presses button1 and pumps messages until button1 is enabled again and the
+        // worker has logged its last line; logged keeps what this run wrote into the log.
+        static Form1 Forecast(bool topOnly)
+        {
+            long start = ReadLog(0).Length;
+            Form1 form = new Form1();
+            form.Show();
+            form.dateTimePicker1.Value = new DateTime(2026, 12, 13);
+            form.checkBox1.Checked = topOnly;
+            form.button1.PerformClick();
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!(form.button1.Enabled && (logged = ReadLog(start)).EndsWith("completed")) && watch.Elapsed < TimeSpan.FromSeconds(60)) Application.DoEvents();
+            Assert.True(form.button1.Enabled);
+            return form;
+        }
+
+        static string[] Rows(DataGridView grid, params int[] cells)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", cells.Select(c => r.Cells[c].Value))).ToArray();
+        }
+
+        // Votes per match (games over 5.5, over-majority of both teams, avg_goal, trimmed means less 5):
+        // Boston-Toronto 4 of 4 on the 4.5 line; Detroit-Chicago and Mora-Kalmar under 3 on the 3.5 line;
+        // Dallas-Calgary 3 on 3.5 (majorities, 4.9, 5.0) but 2 on 4.5; Almtuna-Vasteras 3 on 3.5, 1 on 4.5.
+        [Fact]
+        public void ForecastShowsLeagueHeadersAndEachMatchForecast()
+        {
+            using (Form1 form = Forecast(false))
+            {
+                Assert.Equal(new[] {
+                    "||NHL||||",
+                    "1|19:00|Boston|Toronto|4:2|6,3|Тотал 4.5 больше",
+                    "2|21:30|Detroit|Chicago|1:1|3,8|Тотал 5.5 меньше",
+                    "3|23:00|Dallas|Calgary|— —|4,9|Тотал 3.5 больше",
+                    "||Швеция Аллсвенскан||||",
+                    "4|17:00|Mora|Kalmar|3:1|3,6|Тотал 5.5 меньше",
+                    "5|19:00|Almtuna|Vasteras|— —|4,4|Тотал 3.5 больше" }, Rows(form.dataGridView1, 0, 1, 2, 3, 4, 13, 14));
+                Assert.Equal("2,1|3,2|1.30|3.40|1.75|2.05|2.60|1.50", Rows(form.dataGridView1, 5, 6, 7, 8, 9, 10, 11, 12)[1]);
+                Assert.Equal("0|0||||||", Rows(form.dataGridView1, 5, 6, 7, 8, 9, 10, 11, 12)[6]);
+                Assert.Equal("Анализ завершен!", form.toolStripStatusLabel2.Text);
+                Assert.EndsWith("the calculation is completed", logged);
+            }
+        }
+
+        [Fact]
+        public void TopLeaguesOnlyDropsTheOtherLeague()
+        {
+            using (Form1 form = Forecast(true))
+                Assert.Equal(new[] { "|NHL|", "1|Boston|Toronto", "2|Detroit|Chicago", "3|Dallas|Calgary" }, Rows(form.dataGridView1, 0, 2, 3));
+        }
+
+        [Fact]
+        public void ExpressListsEveryForecastMatchWithItsBet()
+        {
+            using (Form1 form = Forecast(false))
+                Assert.Equal(new[] {
+                    "19:00  Boston - Toronto:  Тотал 3.5 больше",
+                    "21:30  Detroit - Chicago:  Тотал 6.5 меньше",
+                    "23:00  Dallas - Calgary:  Тотал 3.5 больше",
+                    "17:00  Mora - Kalmar:  Тотал 6.5 меньше",
+                    "19:00  Almtuna - Vasteras:  Тотал 3.5 больше" }, form.listBox1.Items.Cast<string>());
+        }
+
+        [Fact]
+        public void ShowInfoFillsRecentGamesHeadToHeadsAndTable()
+        {
+            using (Form1 main = new Form1())
+            using (Form2 form = new Form2())
+            {
+                main.Show();
+                new ShowInfo("/match/27", form);
+                Assert.Equal("NHL", form.Text);
+                Assert.Equal(new[] {
+                    "           Boston - Последние матчи||",
+                    "10.12.26 Boston - Calgary|П| 2:3", "08.12.26 Boston - Dallas|В| 4:3", "05.12.26 Boston - Chicago|Н| 3:3",
+                    "03.12.26 Boston - Detroit|В| 4:2", "01.12.26 Boston - Toronto|В| 5:3",
+                    "           Toronto - Последние матчи||",
+                    "10.12.26 Toronto - Detroit|В| 3:1", "08.12.26 Toronto - Chicago|В| 3:2", "05.12.26 Toronto - Calgary|В| 5:2",
+                    "03.12.26 Toronto - Dallas|В| 4:3", "01.12.26 Boston - Toronto|П| 5:3",
+                    "           Boston - Toronto - Очные встречи||",
+                    "01.12.26 Boston - Toronto|В| 5:3" }, Rows(form.dataGridView1, 0, 1, 2));
+                foreach (DataGridViewRow row in form.dataGridView1.Rows)
+                    Assert.Equal((string)row.Cells[1].Value == "В" ? Color.Green : (string)row.Cells[1].Value == "Н" ? Color.Orange
+                        : (string)row.Cells[1].Value == "П" ? Color.Red : Color.Empty, row.Cells[1].Style.BackColor);
+                Assert.Equal(new[] { "Toronto|5|4|0|1|12", "Boston|5|3|1|1|10", "Calgary|5|2|0|3|6", "Dallas|5|2|0|3|6",
+                    "Chicago|5|1|2|2|5", "Detroit|5|1|1|3|4" }, Rows(form.dataGridView2, 0, 1, 2, 3, 4, 5));
+                Assert.Equal(new[] { "Toronto", "Boston" }, form.dataGridView2.Rows.Cast<DataGridViewRow>()
+                    .Where(r => r.Cells.Cast<DataGridViewCell>().All(c => c.Style.BackColor == Color.GreenYellow)).Select(r => r.Cells[0].Value));
+            }
+        }
+    }
+}
