@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
 using WindowsFormsApplication1;
 using Xunit;
@@ -101,30 +102,41 @@ namespace Tests
         }
 
         [Fact]
-        public void ShowInfoFillsRecentGamesHeadToHeadsAndTable()
+        public void DoubleClickOnAMatchRowOpensItsDetails()
         {
-            using (Form1 main = new Form1())
-            using (Form2 form = new Form2())
+            using (Form1 main = Forecast(false))
             {
-                main.Show();
-                new ShowInfo("/match/27", form);
-                Assert.Equal("NHL", form.Text);
-                Assert.Equal(new[] {
-                    "           Boston - Последние матчи||",
-                    "10.12.26 Boston - Calgary|П| 2:3", "08.12.26 Boston - Dallas|В| 4:3", "05.12.26 Boston - Chicago|Н| 3:3",
-                    "03.12.26 Boston - Detroit|В| 4:2", "01.12.26 Boston - Toronto|В| 5:3",
-                    "           Toronto - Последние матчи||",
-                    "10.12.26 Toronto - Detroit|В| 3:1", "08.12.26 Toronto - Chicago|В| 3:2", "05.12.26 Toronto - Calgary|В| 5:2",
-                    "03.12.26 Toronto - Dallas|В| 4:3", "01.12.26 Boston - Toronto|П| 5:3",
-                    "           Boston - Toronto - Очные встречи||",
-                    "01.12.26 Boston - Toronto|В| 5:3" }, Rows(form.dataGridView1, 0, 1, 2));
-                foreach (DataGridViewRow row in form.dataGridView1.Rows)
-                    Assert.Equal((string)row.Cells[1].Value == "В" ? Color.Green : (string)row.Cells[1].Value == "Н" ? Color.Orange
-                        : (string)row.Cells[1].Value == "П" ? Color.Red : Color.Empty, row.Cells[1].Style.BackColor);
-                Assert.Equal(new[] { "Toronto|5|4|0|1|12", "Boston|5|3|1|1|10", "Calgary|5|2|0|3|6", "Dallas|5|2|0|3|6",
-                    "Chicago|5|1|2|2|5", "Detroit|5|1|1|3|4" }, Rows(form.dataGridView2, 0, 1, 2, 3, 4, 5));
-                Assert.Equal(new[] { "Toronto", "Boston" }, form.dataGridView2.Rows.Cast<DataGridViewRow>()
-                    .Where(r => r.Cells.Cast<DataGridViewCell>().All(c => c.Style.BackColor == Color.GreenYellow)).Select(r => r.Cells[0].Value));
+                MethodInfo doubleClick = typeof(Form1).GetMethod("dataGridView1_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                // A league header row opens nothing; the match row opens one details window.
+                doubleClick.Invoke(main, new object[] { main.dataGridView1, new DataGridViewCellEventArgs(2, 0) });
+                doubleClick.Invoke(main, new object[] { main.dataGridView1, new DataGridViewCellEventArgs(2, 1) });
+                Form2[] opened = Application.OpenForms.OfType<Form2>().ToArray();
+                try
+                {
+                    Assert.Single(opened);
+                    Form2 form = opened[0];
+                    Assert.Equal("NHL", form.Text);
+                    Assert.Equal(new[] {
+                        "           Boston - Последние матчи||",
+                        "10.12.26 Boston - Calgary|П| 2:3", "08.12.26 Boston - Dallas|В| 4:3", "05.12.26 Boston - Chicago|Н| 3:3",
+                        "03.12.26 Boston - Detroit|В| 4:2", "01.12.26 Boston - Toronto|В| 5:3",
+                        "           Toronto - Последние матчи||",
+                        "10.12.26 Toronto - Detroit|В| 3:1", "08.12.26 Toronto - Chicago|В| 3:2", "05.12.26 Toronto - Calgary|В| 5:2",
+                        "03.12.26 Toronto - Dallas|В| 4:3", "01.12.26 Boston - Toronto|П| 5:3",
+                        "           Boston - Toronto - Очные встречи||",
+                        "01.12.26 Boston - Toronto|В| 5:3" }, Rows(form.dataGridView1, 0, 1, 2));
+                    foreach (DataGridViewRow row in form.dataGridView1.Rows)
+                        Assert.Equal((string)row.Cells[1].Value == "В" ? Color.Green : (string)row.Cells[1].Value == "Н" ? Color.Orange
+                            : (string)row.Cells[1].Value == "П" ? Color.Red : Color.Empty, row.Cells[1].Style.BackColor);
+                    Assert.Equal(new[] { "Toronto|5|4|0|1|12", "Boston|5|3|1|1|10", "Calgary|5|2|0|3|6", "Dallas|5|2|0|3|6",
+                        "Chicago|5|1|2|2|5", "Detroit|5|1|1|3|4" }, Rows(form.dataGridView2, 0, 1, 2, 3, 4, 5));
+                    Assert.Equal(new[] { "Toronto", "Boston" }, form.dataGridView2.Rows.Cast<DataGridViewRow>()
+                        .Where(r => r.Cells.Cast<DataGridViewCell>().All(c => c.Style.BackColor == Color.GreenYellow)).Select(r => r.Cells[0].Value));
+                }
+                finally
+                {
+                    foreach (Form2 form in opened) form.Dispose();
+                }
             }
         }
     }
