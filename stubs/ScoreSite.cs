@@ -18,7 +18,7 @@ namespace ScoreSite
     {
         public int Id;
         public DateTime Date;
-        // time, league, home, away, score text, then the odds where published
+        // date, time, league, home, away, score text, then the odds where published
         public string[] Fields;
         public string League { get { return Fields[2]; } }
         public string Home { get { return Fields[3]; } }
