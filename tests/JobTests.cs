@@ -42,7 +42,7 @@ namespace Tests
         // worker has logged its last line; logged keeps what this run wrote into the log.
         static Form1 Forecast(bool topOnly)
         {
-            long start = ReadLog(0).Length;
+            long start = File.Exists(logPath) ? new FileInfo(logPath).Length : 0;
             Form1 form = new Form1();
             form.Show();
             form.dateTimePicker1.Value = new DateTime(2026, 12, 13);
