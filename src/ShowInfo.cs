@@ -33,12 +33,12 @@ namespace WindowsFormsApplication1
             
             form.Text = cur_champ;
             
-                    string team1 = HD.DocumentNode.SelectSingleNode("//div[@class='team tm1']/a").InnerText.Replace("/t", " ").Trim();
-                    string team2 =  HD.DocumentNode.SelectSingleNode("//div[@class='team tm2']/a").InnerText.Replace("/t", " ").Trim();
+                    string team1 = HD.DocumentNode.SelectSingleNode("//div[@class='team tm1']/a").InnerText.Replace("\t", " ").Trim();
+                    string team2 =  HD.DocumentNode.SelectSingleNode("//div[@class='team tm2']/a").InnerText.Replace("\t", " ").Trim();
                 
                 
             
-            string s2 = HD.DocumentNode.SelectSingleNode("//select[@id='team1_selector']").InnerHtml.Replace("/t", " ").Trim();
+            string s2 = HD.DocumentNode.SelectSingleNode("//select[@id='team1_selector']").InnerHtml.Replace("\t", " ").Trim();
             regex = new Regex(@"_\d+");            
             matches = regex.Matches(s2);
             // The same "_digits" key as the forecast parser selects both teams' hidden rows.
@@ -91,7 +91,7 @@ namespace WindowsFormsApplication1
 
         public void getLastGame(string query, Form2 form, string team)
         {           
-            lastgame = HD.DocumentNode.SelectNodes(query);
+            lastgame = HD.DocumentNode.SelectNodes(query) ?? new HtmlNodeCollection(null);
             
             form.dataGridView1.Rows.Add("           " + team + " - Последние матчи","","");
             form.dataGridView1.Rows[form.dataGridView1.RowCount - 1].Cells[0].Style.Font = new System.Drawing.Font("Times New Roman", (float)(10), System.Drawing.FontStyle.Bold);
@@ -132,7 +132,7 @@ namespace WindowsFormsApplication1
         public void getOchnieGames(string query, Form2 form, string team1,string team2)
         {
             int view = 0;
-            lastgame = HD.DocumentNode.SelectNodes(query);
+            lastgame = HD.DocumentNode.SelectNodes(query) ?? new HtmlNodeCollection(null);
             // Rows that do not name both teams are skipped.
             foreach (HtmlNode s1 in lastgame)
             {

@@ -139,5 +139,18 @@ namespace Tests
                 }
             }
         }
+
+        // Boston - Mora on 14.12 (stubs/games.txt) never met. No main window is open, so an error
+        // would throw here instead of showing its message.
+        [Fact]
+        public void DetailsOfTeamsThatNeverMetShowTheirGamesAndTheLeagueTable()
+        {
+            using (Form2 form = new Form2())
+            {
+                new ShowInfo("/match/32", form);
+                Assert.Equal(14, form.dataGridView1.RowCount);
+                Assert.Equal(new[] { "Boston", "Toronto", "Calgary", "Dallas", "Chicago", "Detroit" }, Rows(form.dataGridView2, 0));
+            }
+        }
     }
 }
