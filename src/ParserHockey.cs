@@ -64,8 +64,10 @@ namespace WindowsFormsApplication1
                 
             }catch(Exception e)
             {
-                // Failures are only logged. The button is not re-enabled on this path.
+                // Failures are only logged, and the button is enabled again for another try.
                 log.writeIntoLog("Exception in the main(): " + e.Message);
+                Button bt = (Application.OpenForms[0] as Form1).button1;
+                if (bt.InvokeRequired) bt.Invoke((Action)(() => bt.Enabled = true));
             }
         }
 
@@ -131,8 +133,13 @@ namespace WindowsFormsApplication1
               }
              if (view_top == 0) continue;
             }
+            // A page without team names, such as a cancelled match, is skipped like a filtered league.
+            try
+            {
                     d.team1 = HD.DocumentNode.SelectSingleNode("//div[@class='team tm1']/a").InnerText.Replace("/t", " ").Trim();
                     d.team2 = HD.DocumentNode.SelectSingleNode("//div[@class='team tm2']/a").InnerText.Replace("/t", " ").Trim();                    
+            }
+            catch (Exception) { continue; }
 
                 //////////////////////////////////  Прогноз по тоталу
                              try
@@ -204,8 +211,10 @@ namespace WindowsFormsApplication1
                 log.writeIntoLog("      ....succes");
          }catch {
                log.writeIntoLog("      ....fail"); 
-               // On failure, forecast and forecast2 keep the arrays from the previous match, or
-               // zeros for the first one.
+               // On failure, no recent games count: forecast and forecast2 start again at zeros
+               // rather than keep the previous match's arrays.
+               forecast = new double[9];
+               forecast2 = new double[9];
                temp1=0;
                temp2=0;
                 }

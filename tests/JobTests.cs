@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using WindowsFormsApplication1;
 using Xunit;
@@ -39,7 +40,7 @@ namespace Tests
         }
 
         // Picks the day, presses button1 and pumps messages until button1 is enabled again and the
-        // worker has logged its last line; logged keeps what this run wrote into the log.
+        // worker has logged its last line or its failure; logged keeps what this run wrote into the log.
         static Form1 Forecast(bool topOnly)
         {
             long start = File.Exists(logPath) ? new FileInfo(logPath).Length : 0;
@@ -49,7 +50,7 @@ namespace Tests
             form.checkBox1.Checked = topOnly;
             form.button1.PerformClick();
             Stopwatch watch = Stopwatch.StartNew();
-            while (!(form.button1.Enabled && (logged = ReadLog(start)).EndsWith("completed")) && watch.Elapsed < TimeSpan.FromSeconds(60)) Application.DoEvents();
+            while (!(form.button1.Enabled && ((logged = ReadLog(start)).EndsWith("completed") || logged.Contains("Exception in the main()"))) && watch.Elapsed < TimeSpan.FromSeconds(60)) Application.DoEvents();
             Assert.True(form.button1.Enabled);
             return form;
         }
@@ -79,6 +80,34 @@ namespace Tests
                 Assert.Equal("0|0||||||", Rows(form.dataGridView1, 5, 6, 7, 8, 9, 10, 11, 12)[6]);
                 Assert.Equal("Анализ завершен!", form.toolStripStatusLabel2.Text);
                 Assert.EndsWith("the calculation is completed", logged);
+            }
+        }
+
+        // The site as files: a folder without a day page, then one whose day lists a page without
+        // team names, Boston - Toronto's page, and that page again with no key in its selector.
+        [Fact]
+        public void ForecastGoesOnPastPagesItCannotReadAndKeepsNoGamesOfAnEarlierMatch()
+        {
+            string site = Environment.GetEnvironmentVariable("SCORE_SITE"), dir = Path.Combine(Path.GetTempPath(), "score-site-" + Guid.NewGuid());
+            Directory.CreateDirectory(Path.Combine(dir, "day"));
+            Environment.SetEnvironmentVariable("SCORE_SITE", dir);
+            try
+            {
+                using (Form1 form = Forecast(false))
+                    Assert.Empty(form.dataGridView1.Rows);
+                string page = new WebClient { Encoding = Encoding.UTF8 }.DownloadString(site + "/match/27");
+                File.WriteAllText(Path.Combine(dir, "day", "2026-12-13"), "<table id=\"matches\">" + string.Concat(new[] { "a", "b", "c" }.Select(link =>
+                    "<tr><td>19:00</td><td><a href=\"/" + link + "\"></a></td><td>-</td></tr>")) + "</table>");
+                File.WriteAllText(Path.Combine(dir, "a"), "<html><body></body></html>");
+                File.WriteAllText(Path.Combine(dir, "b"), page);
+                File.WriteAllText(Path.Combine(dir, "c"), page.Replace("team_27", "team"));
+                using (Form1 form = Forecast(false))
+                    Assert.Equal(new[] { "|NHL|", "1|Boston|Тотал 4.5 больше", "2|Boston|Тотал 5.5 меньше" }, Rows(form.dataGridView1, 0, 2, 14));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("SCORE_SITE", site);
+                Directory.Delete(dir, true);
             }
         }
 
