@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -136,8 +137,8 @@ namespace WindowsFormsApplication1
             // A page without team names, such as a cancelled match, is skipped like a filtered league.
             try
             {
-                    d.team1 = HD.DocumentNode.SelectSingleNode("//div[@class='team tm1']/a").InnerText.Replace("/t", " ").Trim();
-                    d.team2 = HD.DocumentNode.SelectSingleNode("//div[@class='team tm2']/a").InnerText.Replace("/t", " ").Trim();                    
+                    d.team1 = HD.DocumentNode.SelectSingleNode("//div[@class='team tm1']/a").InnerText.Replace("\t", " ").Trim();
+                    d.team2 = HD.DocumentNode.SelectSingleNode("//div[@class='team tm2']/a").InnerText.Replace("\t", " ").Trim();                    
             }
             catch (Exception) { continue; }
 
@@ -145,8 +146,8 @@ namespace WindowsFormsApplication1
                              try
                                 {
                                     log.writeIntoLog("      Get koeff in the match");
-                                    d.k_p1 = Convert.ToDouble(HD.DocumentNode.SelectSingleNode("//div[@class='data-tab data_serie_groups data_serie_groups_serie_group_1']/table/tr[2]/td[2]").InnerText.Trim().Replace('.', ','));
-                                    d.k_p2 = Convert.ToDouble(HD.DocumentNode.SelectSingleNode("//div[@class='data-tab data_serie_groups data_serie_groups_serie_group_1']/table/tr[2]/td[4]").InnerText.Trim().Replace('.', ','));
+                                    d.k_p1 = Convert.ToDouble(HD.DocumentNode.SelectSingleNode("//div[@class='data-tab data_serie_groups data_serie_groups_serie_group_1']/table/tr[2]/td[2]").InnerText.Trim(), CultureInfo.InvariantCulture);
+                                    d.k_p2 = Convert.ToDouble(HD.DocumentNode.SelectSingleNode("//div[@class='data-tab data_serie_groups data_serie_groups_serie_group_1']/table/tr[2]/td[4]").InnerText.Trim(), CultureInfo.InvariantCulture);
                                     // Total odds are kept as raw text. Any missing cell aborts the
                                     // rest of this block, and the odds read so far stay set.
                                     d.k_35_b = HD.DocumentNode.SelectSingleNode("//div[@class='data-tab data_serie_groups data_serie_groups_serie_group_4']/table/tr[3]/td[2]").InnerText.Trim();
@@ -163,10 +164,10 @@ namespace WindowsFormsApplication1
                                 try
                                 {             
                                     log.writeIntoLog("      Get avg goals in the match");
-                                    d.home_avg_goal = Convert.ToDouble(HD.DocumentNode.SelectSingleNode("//div[@class='data-tab data_h2h data_h2h_last5'][1]/table[@class='t4 evenodd']/tr[4]/td[2]").InnerText.Replace('.', ','));                           
-                                    d.home_avg_miss = Convert.ToDouble(HD.DocumentNode.SelectSingleNode("//div[@class='data-tab data_h2h data_h2h_last5'][1]/table[@class='t4 evenodd']/tr[5]/td[2]").InnerText.Replace('.', ','));
-                                    d.away_avg_goal = Convert.ToDouble(HD.DocumentNode.SelectSingleNode("//div[@class='data-tab data_h2h data_h2h_last5'][1]/table[@class='t4 evenodd']/tr[4]/td[5]").InnerText.Replace('.', ','));
-                                    d.away_avg_miss = Convert.ToDouble(HD.DocumentNode.SelectSingleNode("//div[@class='data-tab data_h2h data_h2h_last5'][1]/table[@class='t4 evenodd']/tr[5]/td[5]").InnerText.Replace('.', ','));   
+                                    d.home_avg_goal = Convert.ToDouble(HD.DocumentNode.SelectSingleNode("//div[@class='data-tab data_h2h data_h2h_last5'][1]/table[@class='t4 evenodd']/tr[4]/td[2]").InnerText, CultureInfo.InvariantCulture);                           
+                                    d.home_avg_miss = Convert.ToDouble(HD.DocumentNode.SelectSingleNode("//div[@class='data-tab data_h2h data_h2h_last5'][1]/table[@class='t4 evenodd']/tr[5]/td[2]").InnerText, CultureInfo.InvariantCulture);
+                                    d.away_avg_goal = Convert.ToDouble(HD.DocumentNode.SelectSingleNode("//div[@class='data-tab data_h2h data_h2h_last5'][1]/table[@class='t4 evenodd']/tr[4]/td[5]").InnerText, CultureInfo.InvariantCulture);
+                                    d.away_avg_miss = Convert.ToDouble(HD.DocumentNode.SelectSingleNode("//div[@class='data-tab data_h2h data_h2h_last5'][1]/table[@class='t4 evenodd']/tr[5]/td[5]").InnerText, CultureInfo.InvariantCulture);   
                                     // Expected total combines each side's attack with the
                                     // opponent's defence. Example: home scores 3.0, away concedes
                                     // 2.0 gives 2.5; home concedes 2.0, away scores 3.0 gives 2.5;
@@ -188,7 +189,7 @@ namespace WindowsFormsApplication1
                        //////////////////////////////////////Работа с последними матчами
                 // Команда 
                 HtmlAgilityPack.HtmlNodeCollection table = HD.DocumentNode.SelectNodes("//div[@class='h2h_rightcol']/table/tr/td[@class='left']");
-                string str2 = HD.DocumentNode.SelectSingleNode("//select[@id='team1_selector']").InnerHtml.Replace("/t", " ").Trim();
+                string str2 = HD.DocumentNode.SelectSingleNode("//select[@id='team1_selector']").InnerHtml.Replace("\t", " ").Trim();
                 regex = new Regex(@"_\d+");
                 matches = regex.Matches(str2);
                 // The first "_digits" token in the selector HTML keys the hidden rows of both
@@ -344,7 +345,7 @@ namespace WindowsFormsApplication1
                 // is read as three characters on either side of ':'.
                 if (p1 > p)
                 {
-                    t1 = s.Substring(p1 + 1, s.IndexOf("\n", p1) - p1+1).Trim();// команда в матче
+                    t1 = s.Substring(p1 + 1, s.IndexOf("\n", p1) - p1 - 1).Trim();// команда в матче
                     goal1[play] = Convert.ToInt16(s.Substring(s.IndexOf(':') - 3, 3).Trim()); // забитые
                     goal2[play]= Convert.ToInt16(s.Substring(s.IndexOf(':') + 1, 3).Trim()); // пропущенные
                 }
@@ -491,7 +492,7 @@ namespace WindowsFormsApplication1
             topChamps.Add("ВХЛ");
             topChamps.Add("NHL");
             topChamps.Add("НЛА");
-            topChamps.Add("ФИНЛЯНДИЯ СМ-ЛИГА ");
+            topChamps.Add("ФИНЛЯНДИЯ СМ-ЛИГА");
             topChamps.Add("ШВЕЦИЯ ЭЛИТСЕРИЯ");
             topChamps.Add("ЧЕХИЯ ЭКСТРАЛИГА");
             topChamps.Add("ГЕРМАНИЯ ДЕЛ");
