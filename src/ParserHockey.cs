@@ -67,7 +67,7 @@ namespace WindowsFormsApplication1
             {
                 // Failures are only logged, and the button is enabled again for another try.
                 log.writeIntoLog("Exception in the main(): " + e.Message);
-                Button bt = (Application.OpenForms[0] as Form1).button1;
+                Button bt = f.button1;
                 if (bt.InvokeRequired) bt.Invoke((Action)(() => bt.Enabled = true));
             }
         }
