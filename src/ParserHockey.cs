@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using HtmlAgilityPack;
-using WindowsFormsApplication1;
 
 namespace WindowsFormsApplication1
 {
@@ -40,7 +39,7 @@ namespace WindowsFormsApplication1
             {
                 Button bt = (Application.OpenForms[0] as Form1).button1;
                 StatusStrip s = (Application.OpenForms[0] as Form1).statusStrip1;
-                System.Windows.Forms.ToolStripStatusLabel lb = (Application.OpenForms[0] as Form1).toolStripStatusLabel2;
+                ToolStripStatusLabel lb = (Application.OpenForms[0] as Form1).toolStripStatusLabel2;
                 CheckBox ch = (Application.OpenForms[0] as Form1).checkBox1;
                    // Links, times and scores are filled here, before getStat indexes them by
                    // position.
@@ -188,16 +187,16 @@ namespace WindowsFormsApplication1
                         log.writeIntoLog("      Analizing last five game");
                        //////////////////////////////////////Работа с последними матчами
                 // Команда 
-                HtmlAgilityPack.HtmlNodeCollection table = HD.DocumentNode.SelectNodes("//div[@class='h2h_rightcol']/table/tr/td[@class='left']");
+                HtmlNodeCollection table = HD.DocumentNode.SelectNodes("//div[@class='h2h_rightcol']/table/tr/td[@class='left']");
                 string str2 = HD.DocumentNode.SelectSingleNode("//select[@id='team1_selector']").InnerHtml.Replace("\t", " ").Trim();
                 regex = new Regex(@"_\d+");
                 matches = regex.Matches(str2);
                 // The first "_digits" token in the selector HTML keys the hidden rows of both
                 // teams' recent games.
-                string id = matches[0].Value.ToString();
+                string id = matches[0].Value;
 
                 string xpath2 = "//tr[@class='team1 team1" + id + " hidden']";
-                HtmlAgilityPack.HtmlNodeCollection lastgame = HD.DocumentNode.SelectNodes(xpath2);
+                HtmlNodeCollection lastgame = HD.DocumentNode.SelectNodes(xpath2);
                 // The last argument is the home/away bias: +1 for team 1, -1 for team 2.
                 forecast = GetLastGame(d.team1, table, lastgame, 1);
                 // temp1 is a count, not goals: the games out of the last five with more than 5.5
@@ -333,7 +332,7 @@ namespace WindowsFormsApplication1
                 s = s1.InnerText;
                 regex = new Regex(@"\d{2}\.\d{2}\.\d{2}");
                 matches = regex.Matches(s);
-                DateTime currdata = DateTime.ParseExact(matches[0].Value.ToString().Replace('.', '-'), "dd-MM-yy", null);
+                DateTime currdata = DateTime.ParseExact(matches[0].Value.Replace('.', '-'), "dd-MM-yy", null);
                 // Games on or after chooseDate are ignored, so the match being forecast and later
                 // ones do not count.
                 if (currdata > chooseDate || currdata == chooseDate) continue;

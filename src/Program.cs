@@ -26,7 +26,7 @@ namespace WindowsFormsApplication1
     /// <summary>
     /// Legacy certificate hook that accepts a certificate only when the reported problem code is 0.
     /// </summary>
-    public class MyPolicy : System.Net.ICertificatePolicy
+    public class MyPolicy : ICertificatePolicy
 
     {
 

@@ -42,7 +42,7 @@ namespace WindowsFormsApplication1
             regex = new Regex(@"_\d+");            
             matches = regex.Matches(s2);
             // The same "_digits" key as the forecast parser selects both teams' hidden rows.
-            string id = matches[0].Value.ToString();
+            string id = matches[0].Value;
 
             string xpath2 = "//tr[@class='team1 team1" + id + " hidden']";
             getLastGame(xpath2,form, team1);
@@ -94,14 +94,14 @@ namespace WindowsFormsApplication1
             lastgame = HD.DocumentNode.SelectNodes(query) ?? new HtmlNodeCollection(null);
             
             form.dataGridView1.Rows.Add("           " + team + " - Последние матчи","","");
-            form.dataGridView1.Rows[form.dataGridView1.RowCount - 1].Cells[0].Style.Font = new System.Drawing.Font("Times New Roman", (float)(10), System.Drawing.FontStyle.Bold);
+            form.dataGridView1.Rows[form.dataGridView1.RowCount - 1].Cells[0].Style.Font = new Font("Times New Roman", 10, FontStyle.Bold);
             foreach (HtmlNode s1 in lastgame)
                 {
                     try
                     {
                         // Line breaks and tabs collapse to single spaces, so the result letter is
                         // four characters before ':'.
-                        string s2 = System.Text.RegularExpressions.Regex.Replace(s1.InnerText.Trim().Replace("\n", "\t"), "[\t]+", " ");
+                        string s2 = Regex.Replace(s1.InnerText.Trim().Replace("\n", "\t"), "[\t]+", " ");
                         string s3 = s2.Substring(0,s2.IndexOf(':')-4 );
                         string s4 = s2.Substring(s2.IndexOf(':') - 4).Trim();
                         // The first character of the score part is the result letter, which picks
@@ -136,7 +136,7 @@ namespace WindowsFormsApplication1
             // Rows that do not name both teams are skipped.
             foreach (HtmlNode s1 in lastgame)
             {
-                string s2= System.Text.RegularExpressions.Regex.Replace(s1.InnerText.Trim().Replace("\n", "\t"), "[\t]+", " ");
+                string s2= Regex.Replace(s1.InnerText.Trim().Replace("\n", "\t"), "[\t]+", " ");
                 int p = s2.IndexOf(team1);
                 int p1 = s2.IndexOf(team2);
                 
@@ -150,13 +150,13 @@ namespace WindowsFormsApplication1
                    if (p < p1 && view == 0)
                     {
                         form.dataGridView1.Rows.Add("           " + team1 + " - " + team2 + " - Очные встречи", "", "");
-                        form.dataGridView1.Rows[form.dataGridView1.RowCount - 1].Cells[0].Style.Font = new System.Drawing.Font("Times New Roman", (float)(10), System.Drawing.FontStyle.Bold);
+                        form.dataGridView1.Rows[form.dataGridView1.RowCount - 1].Cells[0].Style.Font = new Font("Times New Roman", 10, FontStyle.Bold);
                         view = 1;
                     }
                     if (p > p1 && view == 1)
                     {
                         form.dataGridView1.Rows.Add("           " + team2 + " - " + team1 + " - Очные встречи", "", "");
-                        form.dataGridView1.Rows[form.dataGridView1.RowCount - 1].Cells[0].Style.Font = new System.Drawing.Font("Times New Roman", (float)(10), System.Drawing.FontStyle.Bold);
+                        form.dataGridView1.Rows[form.dataGridView1.RowCount - 1].Cells[0].Style.Font = new Font("Times New Roman", 10, FontStyle.Bold);
                         view = 2;
                     }
                 string s3 = s2.Substring(0, s2.IndexOf(':') - 4);
