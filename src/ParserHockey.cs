@@ -96,10 +96,9 @@ namespace WindowsFormsApplication1
            if(s.InvokeRequired) s.Invoke((Action)(() => pb.Maximum = links.Count()));   
            info d = new info();
         /////////////////////////////////////// Чтение HTML
-           string cu = site + links[i];
            log.writeIntoLog("Load match data");
            log.writeIntoLog("match id:" + i);
-           loadHtml(cu);
+           loadHtml(site + links[i]);
         ////////////////////////////////////// Получили  
             d.time = time[i];// получили данные по времени!
             // A score text containing "пер" marks the match as live.
@@ -181,7 +180,6 @@ namespace WindowsFormsApplication1
                                 }
 
 
-                   double temp1, temp2;
                    try
                     {
                         log.writeIntoLog("      Analizing last five game");
@@ -199,15 +197,11 @@ namespace WindowsFormsApplication1
                 HtmlNodeCollection lastgame = HD.DocumentNode.SelectNodes(xpath2);
                 // The last argument is the home/away bias: +1 for team 1, -1 for team 2.
                 forecast = GetLastGame(d.team1, table, lastgame, 1);
-                // temp1 is a count, not goals: the games out of the last five with more than 5.5
-                // total goals.
-                temp1 = forecast[4];
 
                 // Команда 2
                 xpath2 = "//tr[@class='team2 team2" + id + " hidden']";
                 lastgame = HD.DocumentNode.SelectNodes(xpath2);
                 forecast2 = GetLastGame(d.team2, table, lastgame, -1);
-                temp2 = forecast2[4];
                 log.writeIntoLog("      ....succes");
          }catch {
                log.writeIntoLog("      ....fail"); 
@@ -215,8 +209,6 @@ namespace WindowsFormsApplication1
                // rather than keep the previous match's arrays.
                forecast = new double[9];
                forecast2 = new double[9];
-               temp1=0;
-               temp2=0;
                 }
 
 ///////////////////////////////////////////// Прогноз по тоталу
@@ -231,17 +223,18 @@ namespace WindowsFormsApplication1
                         int summ3 = 0;
                         
                         // Each summ counts votes for one line (3.5, 4.5, 5.5). There are four
-                        // votes at most: the over-count, the over/under majority for both teams,
-                        // avg_goal and forecast_scoring.
-                        if (temp1 + temp2 >= 4) summ1 = summ1 + 1;
+                        // votes at most: the over-count (index 4 is a count, not goals: the games
+                        // out of the last five with more than 5.5 total goals), the over/under
+                        // majority for both teams, avg_goal and forecast_scoring.
+                        if (forecast[4] + forecast2[4] >= 4) summ1 = summ1 + 1;
                         if (forecast[0] > forecast[1] && forecast2[0] > forecast2[1]) summ1 = summ1 + 1;
                         if (d.avg_goal >= 4) summ1 = summ1 + 1;  
                          
-                        if (temp1 + temp2 >= 5) summ2 = summ2 + 1;
+                        if (forecast[4] + forecast2[4] >= 5) summ2 = summ2 + 1;
                         if (forecast[2] > forecast[3] && forecast2[2] > forecast2[3] ) summ2 = summ2 + 1;
                         if (d.avg_goal >= 5) summ2 = summ2 + 1;
                
-                        if (temp1 + temp2 >= 6) summ3 = summ3 + 1;
+                        if (forecast[4] + forecast2[4] >= 6) summ3 = summ3 + 1;
                         if (forecast[4] > forecast[5] && forecast2[4] > forecast2[5] ) summ3 = summ3 + 1;
                         if (d.avg_goal >= 6) summ3 = summ3 + 1;
 

@@ -20,8 +20,7 @@ namespace WindowsFormsApplication1
 
             try
             {
-            string str2 =  site + rlink;
-            loadHtml(str2);
+            loadHtml(site + rlink);
            
             
             string cur_champ = "";
