@@ -302,7 +302,7 @@ namespace WindowsFormsApplication1
         public double[] GetLastGame(string team, HtmlNodeCollection table, HtmlNodeCollection lastgame, int home_away)
         {
             string s,t1;                     
-            int p, p1,view,st,score_goal2;
+            int p, p1,position,found,score_goal2;
             int play = 0;
 
 
@@ -364,25 +364,25 @@ namespace WindowsFormsApplication1
                         if (score_goal2 < 5.5) forecast[5] = forecast[5] + 1; 
                        //////////////// 
                         ////////////// учитываем была ли команда в гостях или дома, или команда в матче вообще не участвовала
-                    view = 1;
-                    st =0;
+                    position = 1;
+                    found =0;
                    foreach (HtmlNode hn in table)
                    {
-                       // view ends as the opponent's one-based position among the table's name
+                       // position ends as the opponent's one-based place among the table's name
                        // cells.
-                       if (hn.InnerText == t1) { st=1;  break; }
-                       else view=view+1;
+                       if (hn.InnerText == t1) { found=1;  break; }
+                       else position=position+1;
                    }
                  
                        // An opponent not found in the table counts with weight 1.
-                       if(st==0) prognoz_team=prognoz_team+goal1[play];
+                       if(found==0) prognoz_team=prognoz_team+goal1[play];
                        else
                        {
                         // Weights depend on the opponent's third of the table: top 1.5, middle 1,
                         // bottom 0.5. Example with 18 cells: positions 1-5, 6-11 and 12 or higher.
-                        if(view>0 && view < table.Count/3) prognoz_team= prognoz_team+ 1.5*goal1[play];
-                        if (view >= table.Count/3 && view < (table.Count/3)*2) prognoz_team= prognoz_team+goal1[play];
-                        if (view >= (table.Count / 3)*2) prognoz_team = prognoz_team + 0.5 * goal1[play]; 
+                        if(position>0 && position < table.Count/3) prognoz_team= prognoz_team+ 1.5*goal1[play];
+                        if (position >= table.Count/3 && position < (table.Count/3)*2) prognoz_team= prognoz_team+goal1[play];
+                        if (position >= (table.Count / 3)*2) prognoz_team = prognoz_team + 0.5 * goal1[play]; 
                        }
 
                                
